@@ -124,7 +124,7 @@ namespace _VL_Core_Commands_.System.Commands
         {
             // The host is made current only if none is current, and the scope is released after
             // the public Dispose runs, even on throw.
-            using (var f = this.__GetAppHost__().MakeCurrentIfNone())
+            using (this.__GetAppHost__().MakeCurrentIfNone())
             {
                 Dispose();
             }
